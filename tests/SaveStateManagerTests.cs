@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using SausageThrow.Saves;
 using UnityEngine;
 using Xunit;
@@ -32,6 +34,18 @@ namespace Tests
             Assert.False(SaveStored());
             Engine.Frame(0.5f);
             Assert.True(SaveStored());
+        }
+
+        [Fact]
+        public void LoadsTheStorageThatIsReadyAtStart()
+        {
+            var output = new StringWriter();
+            var console = Console.Out;
+            Console.SetOut(output);
+            StartManager();
+            Console.SetOut(console);
+
+            Assert.Contains("SaveStorage initialized: SausageThrow.Saves.LocalSaveStorage", output.ToString());
         }
 
         [Fact]
