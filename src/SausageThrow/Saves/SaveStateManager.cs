@@ -22,10 +22,8 @@ namespace SausageThrow.Saves {
             };
 
             foreach(var storage in _saveStorages) {
-                var closureSaveStorage = storage;
-                var observable = storage.initializedObservable;
-                observable.Subscribe((bool b) => {
-                    SaveStorageStateChanged(closureSaveStorage,b);
+                storage.initializedObservable.Subscribe((bool b) => {
+                    SaveStorageStateChanged(storage,b);
                 });
             }
 
@@ -63,10 +61,9 @@ namespace SausageThrow.Saves {
                 // A storage still loading is skipped, so the fresh default state cannot overwrite
                 // its stored copy before the load replaces it.
                 if(saveStorage.initializedObservable.value && !_loadingSaveStorages.Contains(saveStorage)) {
-                    var closureSaveStorage = saveStorage;
                     saveStorage.WriteSave(saveState,(bool success)=> {
                         if(!success) {
-                            Log.Warning($"[SaveStateManager] Failed to save to SaveStorage: {closureSaveStorage}");
+                            Log.Warning($"[SaveStateManager] Failed to save to SaveStorage: {saveStorage}");
                         }
                     });
                 }
