@@ -21,7 +21,7 @@ namespace ProjectSwing.Analytics.GA
         /// <param name="itemId">
         /// A hierarchical categorization of the item bought. Ex.: "gun:weapon" or "armor:defensive"
         /// </param>
-        void NewResourceEvent(GameAnalyticsSDK.GAResourceFlowType flowType, string currency, float amount,
+        void NewResourceEvent(GAResourceFlowType flowType, string currency, float amount,
             string itemType,
             string itemId);
 
@@ -63,7 +63,7 @@ namespace ProjectSwing.Analytics.GA
         /// <param name="progressionStatus">Progression status.</param>
         /// <param name="progression01">Progression01 [can be a stage, level, etc.]</param>
         /// <param name="progression02">Progression02 [can be the score attempt]</param>
-        void NewProgressionEvent(GameAnalyticsSDK.GAProgressionStatus progressionStatus, string progression01,
+        void NewProgressionEvent(GAProgressionStatus progressionStatus, string progression01,
             string progression02);
     }
 }
