@@ -1,5 +1,4 @@
 using UnityEngine;
-using SausageThrow.Settings;
 
 namespace SausageThrow.Settings
 {
