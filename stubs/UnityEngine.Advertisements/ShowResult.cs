@@ -4,8 +4,5 @@ namespace UnityEngine.Advertisements
     /// <summary> How showing an ad ended. </summary>
     public enum ShowResult
     {
-        Finished,
-        Skipped,
-        Failed,
     }
 }

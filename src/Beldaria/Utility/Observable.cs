@@ -1,37 +1,20 @@
 using System;
-using System.Collections.Generic;
 
 namespace Beldaria.Utility
 {
-    /// <summary> Holds a value and tells every subscriber when it changes. </summary>
+    /// <summary> Holds a value and hands it to each subscriber. </summary>
     public class Observable<T> : IObservable<T>
     {
-        private T _value;
-        private Action<T> _subscribers;
-
         public Observable(T value)
         {
-            _value = value;
+            this.value = value;
         }
 
-        public T value
-        {
-            get { return _value; }
-            set
-            {
-                if (EqualityComparer<T>.Default.Equals(_value, value))
-                {
-                    return;
-                }
-                _value = value;
-                _subscribers?.Invoke(value);
-            }
-        }
+        public T value { get; }
 
         public void Subscribe(Action<T> callback)
         {
-            _subscribers += callback;
-            callback(_value);
+            callback(value);
         }
     }
 }
